@@ -1,0 +1,8 @@
+using System;
+using Agilent.B1500.Nls;
+
+namespace Agilent.B1500.Renovation {
+	public class BinaryDirFileException : IOPathException {
+		public BinaryDirFileException(string path, string annotation, SystemException inner) : base(path, annotation, inner) {}
+	}
+}
