@@ -190,6 +190,16 @@ namespace Agilent.B1500.Renovation {
 				}
 			}
 		}
+		public override void WriteLine(string value) {
+			lock (this.writing) {
+				using (this.writing.CountUp()) {
+					base.WriteLine(value);
+					if (this.writing.Count == 0) {	// base.WriteLine() called once
+						this.writer.WriteLine(value);
+					}
+				}
+			}
+		}
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
 				this.writer.Flush();	// if writer classifies as a resource, this is not safe!
