@@ -80,7 +80,7 @@ namespace Agilent.B1500.Renovation {
 			while (RetrieveFirstElement(reader, Tags.Descriptors)) {
 				string path = null;
 				string file = null;
-				while (reader.Read()) {
+				while (reader.Read() && !(reader.NodeType == XmlNodeType.EndElement && reader.Name == Tags.Descriptors)) {
 					switch (reader.NodeType) {
 					case XmlNodeType.Element:
 						if (reader.Name == Tags.FilePath) {
