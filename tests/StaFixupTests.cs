@@ -56,6 +56,16 @@ namespace Agilent.B1500.Renovation.Tests
 				int appSetup = output.IndexOf("AppSetup.exe: /dirpath:");
 				Assert.True(0 <= libMigr && libMigr < staUpd && staUpd < appSetup, output);
 				Assert.StartsWith("- EasyEXPERT Database Fixation succeeded", LastLine(output));
+
+				// Once migrated, the database is A.02.xx: no dir, no LibMigr.exe.
+				File.Delete(folder.PathOf("db/dir"));
+				output = folder.Run("--update-app-lib", folder.MakeDatabaseA02());
+
+				Assert.Contains("\tDatabase Revision: A.02.xx", output);
+				Assert.DoesNotContain("LibMigr.exe", output);
+				staUpd = output.IndexOf("StaUpd.exe: /dirpath:");
+				Assert.True(0 <= staUpd && staUpd < output.IndexOf("AppSetup.exe: /dirpath:"), output);
+				Assert.StartsWith("- EasyEXPERT Database Fixation succeeded", LastLine(output));
 			}
 		}
 

@@ -30,7 +30,9 @@ namespace Agilent.B1500.Renovation {
 		public Preprocessor Preprocess() {
 			using (TaskInfo.Log task = new TaskInfo.Log(logger, TaskName)) {
 				Inspect();
-				Secure();
+				if (database == RevisionInfo.Revisions.A_01_xx) {
+					Secure();
+				}
 				task.Status = TaskInfo.Status.Succeeded;
 			}
 			return this;
