@@ -11,7 +11,7 @@ namespace Agilent.B1500.Renovation {
 		}
 
 		public LibMigrProcess(string root) : this(root, TextWriter.Null) {}
-		public LibMigrProcess(string root, TextWriter logger) : base(Directory, Program, new string[]{"/dirpath:" + root}, logger) {}
+		public LibMigrProcess(string root, TextWriter logger) : base(Directory, Program, new string[]{DirPathOption + root}, logger) {}
 
 		protected override string GetTaskName() {
 			return "Database Migration";

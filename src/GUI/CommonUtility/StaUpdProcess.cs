@@ -11,7 +11,7 @@ namespace Agilent.B1500.Renovation {
 		}
 
 		public StaUpdProcess(string root) : this(root, TextWriter.Null) {}
-		public StaUpdProcess(string root, TextWriter logger) : base(Directory, Program, new string[]{"/dirpath:" + root}, logger) {}
+		public StaUpdProcess(string root, TextWriter logger) : base(Directory, Program, new string[]{DirPathOption + root}, logger) {}
 
 		protected override string GetTaskName() {
 			return "Serialization Functionality Info Update";
