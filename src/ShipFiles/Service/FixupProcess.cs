@@ -33,7 +33,7 @@ namespace Agilent.B1500.Renovation
 
             this.info = new ProcessStartInfo();
             this.info.WorkingDirectory = directory;
-            this.info.FileName = Path.GetFullPath(Path.GetFullPath(Path.Combine(this.info.WorkingDirectory, file)));
+            this.info.FileName = Path.GetFullPath(Path.Combine(this.info.WorkingDirectory, file));
             this.info.Arguments = CreateArguments(args);
             this.info.CreateNoWindow = false;
 
